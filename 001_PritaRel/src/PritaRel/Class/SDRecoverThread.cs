@@ -12,7 +12,7 @@ namespace PritaRel.Class
     /// Runs the bundled recovery tool against one drive and watches its output folder. Each new
     /// file is pushed to the form through Invoke, so the form is updated on its own thread.
     /// </summary>
-    public class SDRecoverThread
+    public partial class SDRecoverThread
     {
         #region Update UI
 
@@ -174,8 +174,8 @@ namespace PritaRel.Class
                 // "C:\Out\recagent" /cmd /dev/sdb fileopt,everything,x,search.
                 Process process = new Process();
                 process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                // Quoted so that spaces in the startup path do not split the file name.
-                process.StartInfo.FileName = "\""+Application.StartupPath + "\\RecoverResources\\photorec_win.exe\"";
+                // FileName is taken whole, so spaces in the startup path need no quotes.
+                process.StartInfo.FileName = Application.StartupPath + "\\RecoverResources\\photorec_win.exe";
                 process.StartInfo.Arguments = (string)arguments;
                 process.Start();
                 // Blocks until the tool exits, so this method must run off the UI thread. Watcher
@@ -184,6 +184,8 @@ namespace PritaRel.Class
                 // Stopped only after the tool exits, so files written up to the end are still
                 // reported.
                 StopFilesWatcher();
+                objLstFileDetails = new List<FileDetails>();
+                LoadRecoveredFiles(true);
                 //Update Complete Signal
                 frmMain.Invoke((Delegate)StopRecoveryViewList);
             }
@@ -196,9 +198,13 @@ namespace PritaRel.Class
         /// </summary>
         private void StopFilesWatcher()
         {
-            // Events are disabled first so no callback arrives after the watcher is dropped.
-            watcher.EnableRaisingEvents = false;
-            watcher = null;
+            // Events are disabled first, and file_created takes the same lock, so a callback still
+            // on its way finds the watcher dropped and adds nothing.
+            lock (this)
+            {
+                watcher.EnableRaisingEvents = false;
+                watcher = null;
+            }
         }
 
         /// <summary>
@@ -246,8 +252,9 @@ namespace PritaRel.Class
         /// <param name="e"></param>
         private void file_created(object sender, FileSystemEventArgs e)
         {
-            // Runs on a watcher thread, not the UI thread.
-            if (e.ChangeType == WatcherChangeTypes.Created)
+            // Runs on a watcher thread, not the UI thread. Only the running watcher's events count.
+            lock (this)
+            if (e.ChangeType == WatcherChangeTypes.Created && sender == watcher)
             {
                 Debug.WriteLine("{0} created.", e.FullPath);
                 FileInfo dFileInfo = new FileInfo(e.FullPath);
@@ -286,10 +293,6 @@ namespace PritaRel.Class
                     }
                 }
             }
-        }
-
-        private void LoadRecoveredFiles(bool lastStep)
-        {
         }
     }
 }
