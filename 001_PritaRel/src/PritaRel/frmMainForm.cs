@@ -31,6 +31,7 @@ namespace PritaRel
 		private void AddEventHandlers()
 		{
 			Load += frmMainForm_Load;
+			FormClosed += btnExit_Click;
 		}
 		private void frmMainForm_Load(object sender, EventArgs e)
 		{
@@ -114,6 +115,9 @@ namespace PritaRel
 						var getGUIto_save = new byte[100];
 						getGUIto_save = Guid.NewGuid().ToByteArray();
 						File.WriteAllBytes(Path.Combine(GetBaseApplicationFolder(), "AppInfo.dll"), getGUIto_save);
+						// Closed at once: the registry may only be written out when its key is closed.
+						using (RegistryKey rkFirstRun = Registry.CurrentUser.CreateSubKey(strRegistryName))
+							rkFirstRun.SetValue("CurrentVersion", EncryptRegKey(DateTime.Today.ToString("yyyy-MM-dd")));
 					} else {
 						lblDaysRemaining.Text = "Trial Period has Expired";
 					}
