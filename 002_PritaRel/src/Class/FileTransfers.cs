@@ -34,13 +34,12 @@ namespace PritaRel.Class
             string sFileName;
             foreach (FileDetails objItem in objLstAllFiles)
             {
-                // Keeps the text after the last backslash, so "C:\a\f1.jpg" gives "f1.jpg". With
-                // no backslash, the whole string is kept.
-                sFileName = objItem.SFileName.Substring(objItem.SFileName.LastIndexOf("\\") + 1, (objItem.SFileName.Length - (objItem.SFileName.LastIndexOf("\\") + 1)));
-                frmMain.Invoke(UpdateProgressBarStatus, -1, sDestLocation + "\\" + sFileName);
-                if (!File.Exists(sDestLocation + "\\" + sFileName))
+                // Keeps the name after the last folder separator, so "C:\a\f1.jpg" gives "f1.jpg".
+                sFileName = Path.GetFileName(objItem.SFileName);
+                frmMain.Invoke(UpdateProgressBarStatus, -1, Path.Combine(sDestLocation, sFileName));
+                if (!File.Exists(Path.Combine(sDestLocation, sFileName)))
                 {
-                    File.Copy(objItem.SFileName, sDestLocation + "\\" + sFileName); 
+                    File.Copy(objItem.SFileName, Path.Combine(sDestLocation, sFileName)); 
                 }
                 iLoop++;
             }
