@@ -81,10 +81,9 @@ namespace PritaRel
 
         public void ClearViews()
         {
-            foreach (ListView lvView in arrViews)
-                lvView.Items.Clear();
-            pnlPaging.Controls.Clear();
             objLstFileDetails = new List<FileDetails>();
+            ShowFiles(objLstFileDetails);
+            pnlPaging.Controls.Clear();
         }
 
         /// <summary>
