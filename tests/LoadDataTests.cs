@@ -2,6 +2,7 @@ using PritaRel.Class;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -152,6 +153,7 @@ namespace PritaRel.Tests
         void LoadRecoveredFolder()
         {
             Directory.CreateDirectory(Path.Combine(folder, "recagent.1"));
+            Directory.CreateDirectory(Path.Combine(folder, "other"));
             foreach (string name in new[] { "f1.png", "f2.pdf", "report.xml", "t3.png" })
                 File(Path.Combine("recagent.1", name));
             SDRecoverThread recovery = new SDRecoverThread(form, new List<FileDetails>(), folder, "", "card");
@@ -212,6 +214,25 @@ namespace PritaRel.Tests
                 Console.SetOut(console);
             }
             Assert.Equal("Mixpanel Tab Home Index=2", events.ToString().Trim());
+        }
+
+        [Fact]
+        public void TabsRepaintTheirLowerPartAndTakeAnySize()
+        {
+            DoubleBufferedTabControl tabs = Ui.Find<DoubleBufferedTabControl>(form, "tabFiles");
+            FieldInfo buffer = typeof(DoubleBufferedTabControl).GetField("buffer", BindingFlags.NonPublic | BindingFlags.Instance);
+            Bitmap first = (Bitmap)buffer.GetValue(tabs);
+            tabs.Size = new Size(0, 0);
+            Assert.Throws<ArgumentException>(() => first.Width);
+            tabs.Size = new Size(300, 200);
+            using (Bitmap screen = new Bitmap(300, 200))
+            using (Graphics g = Graphics.FromImage(screen))
+            {
+                Rectangle lower = new Rectangle(0, 100, 300, 100);
+                g.SetClip(lower);
+                typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tabs, new object[] { new PaintEventArgs(g, lower) });
+                Assert.NotEqual(SystemColors.Control.ToArgb(), screen.GetPixel(150, 199).ToArgb());
+            }
         }
 
         [Fact]

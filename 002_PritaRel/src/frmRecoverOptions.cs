@@ -132,7 +132,7 @@ namespace PritaRel
                 List<DriverDetail> lstDrives = new List<DriverDetail>();
                 foreach (ManagementObject drive in driveInfo)
                 {
-                    string strMediaType = drive.GetPropertyValue("MediaType").ToString().ToLower();
+                    string strMediaType = Convert.ToString(drive.GetPropertyValue("MediaType")).ToLower();
                     if (strMediaType == "removable media")
                     {
                         DriverDetail drdInfo = new DriverDetail();

@@ -28,11 +28,12 @@ namespace PritaRel.Class
             if (buffer != null)
             {
                 Rectangle cr = pevent.ClipRectangle;
-                Graphics g = Graphics.FromImage(buffer);
-                g.Clear(SystemColors.Control);
+                using (Graphics g = Graphics.FromImage(buffer))
+                    g.Clear(SystemColors.Control);
 
+                // Drawn from the top down to the clip's bottom edge, so a lower clip is covered.
                 if (cr.Width > 0 && cr.Height > 0)
-                    this.DrawToBitmap(buffer, new Rectangle(0, 0, this.Width, cr.Height));
+                    this.DrawToBitmap(buffer, new Rectangle(0, 0, this.Width, cr.Bottom));
                 pevent.Graphics.DrawImageUnscaled(buffer, 0, 0);
             }
             this.SetStyle(ControlStyles.UserPaint, true);
@@ -42,7 +43,10 @@ namespace PritaRel.Class
         {
             base.OnResize(e);
             // Reallocated at every resize so the buffer always matches the control's current size.
-            buffer = new Bitmap(this.Width, this.Height);
+            // The old one is released, and a zero size leaves none until the next resize.
+            if (buffer != null)
+                buffer.Dispose();
+            buffer = this.Width > 0 && this.Height > 0 ? new Bitmap(this.Width, this.Height) : null;
         }
 
         protected override void Dispose(bool disposing)

@@ -16,9 +16,9 @@ namespace PritaRel.Class
         private void LoadRecoveredFiles(bool lastStep)
         {
             objlstFileNames = new List<string>();
-            // Every subfolder counts, and folders recagent.1 to recagent.N are then read. With
-            // three subfolders, recagent.1, .2 and .3 are read.
-            int iTotalFolders = Directory.GetDirectories(sFilePath + "\\").Length;
+            // Every recagent.* subfolder counts, and folders recagent.1 to recagent.N are then read.
+            // With three such subfolders, recagent.1, .2 and .3 are read.
+            int iTotalFolders = Directory.GetDirectories(sFilePath + "\\", "recagent.*").Length;
             int iTotal = 0, iPhotosCount = 0, iVideosCount = 0, iAudiosCount = 0, iDocumentsCount = 0 , iArchivesCount = 0, iOthersCount = 0;
             for (int i = 1; i <= iTotalFolders; i++)
             {
