@@ -181,6 +181,7 @@ namespace PritaRel.Class
                 // Blocks until the tool exits, so this method must run off the UI thread. Watcher
                 // callbacks Invoke onto the UI thread and would wait on it forever.
                 process.WaitForExit(); 
+                process.Dispose();
                 // Stopped only after the tool exits, so files written up to the end are still
                 // reported.
                 StopFilesWatcher();
