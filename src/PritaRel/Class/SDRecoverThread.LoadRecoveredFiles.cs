@@ -19,11 +19,10 @@ namespace PritaRel.Class
             // Every recagent.* subfolder counts, and folders recagent.1 to recagent.N are then read.
             // With three such subfolders, recagent.1, .2 and .3 are read.
             int iTotalFolders = Directory.GetDirectories(sFilePath + "\\", "recagent.*").Length;
-            int iTotal = 0, iPhotosCount = 0, iVideosCount = 0, iAudiosCount = 0, iDocumentsCount = 0 , iArchivesCount = 0, iOthersCount = 0;
+            int iPhotosCount = 0, iVideosCount = 0, iAudiosCount = 0, iDocumentsCount = 0 , iArchivesCount = 0, iOthersCount = 0;
             for (int i = 1; i <= iTotalFolders; i++)
             {
                 String[] oFileNames = Directory.GetFiles(sFilePath + "\\recagent." + i);
-                iTotal = iTotal + oFileNames.Length;
                 foreach (string item in oFileNames)
                 {
                     string sFileName = Path.GetFileName(item);
@@ -59,7 +58,6 @@ namespace PritaRel.Class
                             {
                                 FileDetails objfileDetails = new FileDetails();
                                 objfileDetails.SFileName = item;
-                                string sExtension = Path.GetExtension(item);
                                 FileType oFileType = Common.GetFileType(Path.GetExtension(item));
                                 objfileDetails.ObjFileType = oFileType;
                                 objLstFileDetails.Add(objfileDetails);

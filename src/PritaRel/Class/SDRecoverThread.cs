@@ -109,13 +109,13 @@ namespace PritaRel.Class
         /// COnstructor
         /// </summary>
         /// <param name="objItemFileDetails"></param>
-        /// <param name="sRecoverLocaion"></param>
+        /// <param name="sRecoverLocation"></param>
         /// <param name="sOptions"></param>
-        public SDRecoverThread(frmLoadData objProcess, List<FileDetails> objItemFileDetails, string sRecoverLocaion, string sOptions, string sDriver)
+        public SDRecoverThread(frmLoadData objProcess, List<FileDetails> objItemFileDetails, string sRecoverLocation, string sOptions, string sDriver)
         {
-            frmMain = (Form)objProcess;
+            frmMain = objProcess;
             objLstFileDetails = objItemFileDetails;
-            this.sFilePath = sRecoverLocaion;
+            this.sFilePath = sRecoverLocation;
             this.sRecoverOptions = sOptions;
             this.sDriverName = sDriver;
             // Fires once a second. Each tick sends -1, not a percentage, to the progress callback
@@ -146,7 +146,7 @@ namespace PritaRel.Class
         void recTimer_Tick(object sender, EventArgs e)
         {
             //Inform that progress is not over yet
-            frmMain.Invoke((Delegate)UpdateProgressBarStatus, -1);
+            frmMain.Invoke(UpdateProgressBarStatus, -1);
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace PritaRel.Class
         public void RecoverDeletedFiles()
         {
             //Clear Viewes
-            frmMain.Invoke((Delegate)ClearViewsList);
+            frmMain.Invoke(ClearViewsList);
             //Check Previous Recovered Files
             if (objLstFileDetails == null)
             {
@@ -165,7 +165,7 @@ namespace PritaRel.Class
                 // The watcher starts before the tool so that no early file is missed.
                 StartFilesWatcher();
                 //Start To Recover Files                
-                object arguments = "/d \""+sFilePath+"\\recagent\" " +
+                string arguments = "/d \""+sFilePath+"\\recagent\" " +
                                   "/cmd " +
                                   "/dev/sd"+sDriverName+" " +
                                    "fileopt,everything," + sRecoverOptions + ",search";
@@ -176,7 +176,7 @@ namespace PritaRel.Class
                 process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 // FileName is taken whole, so spaces in the startup path need no quotes.
                 process.StartInfo.FileName = Application.StartupPath + "\\RecoverResources\\photorec_win.exe";
-                process.StartInfo.Arguments = (string)arguments;
+                process.StartInfo.Arguments = arguments;
                 process.Start();
                 // Blocks until the tool exits, so this method must run off the UI thread. Watcher
                 // callbacks Invoke onto the UI thread and would wait on it forever.
@@ -188,7 +188,7 @@ namespace PritaRel.Class
                 objLstFileDetails = new List<FileDetails>();
                 LoadRecoveredFiles(true);
                 //Update Complete Signal
-                frmMain.Invoke((Delegate)StopRecoveryViewList);
+                frmMain.Invoke(StopRecoveryViewList);
             }
             // Reached on both paths, so the still-running signal always ends here.
             recTimer.Stop();
@@ -274,22 +274,22 @@ namespace PritaRel.Class
                         case PritaRel.FileType.Photo:
                             // Invoke blocks this watcher thread until the form has handled the
                             // file.
-                            frmMain.Invoke((Delegate)UpdatePhotosViewList, objTemp);
+                            frmMain.Invoke(UpdatePhotosViewList, objTemp);
                             break;
                         case PritaRel.FileType.Video:
-                            frmMain.Invoke((Delegate)UpdateVideosViewList, objTemp);
+                            frmMain.Invoke(UpdateVideosViewList, objTemp);
                             break;
                         case PritaRel.FileType.Audio:
-                            frmMain.Invoke((Delegate)UpdateAudiosViewList, objTemp);
+                            frmMain.Invoke(UpdateAudiosViewList, objTemp);
                             break;
                         case PritaRel.FileType.Document:
-                            frmMain.Invoke((Delegate)UpdateDocumentsViewList, objTemp);
+                            frmMain.Invoke(UpdateDocumentsViewList, objTemp);
                             break;
                         case PritaRel.FileType.Archive:
-                            frmMain.Invoke((Delegate)UpdateArchivesViewList, objTemp);
+                            frmMain.Invoke(UpdateArchivesViewList, objTemp);
                             break;
                         case PritaRel.FileType.Other:
-                            frmMain.Invoke((Delegate)UpdateOthersViewList, objTemp);
+                            frmMain.Invoke(UpdateOthersViewList, objTemp);
                             break;
                     }
                 }
