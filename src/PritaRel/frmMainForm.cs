@@ -35,11 +35,9 @@ namespace PritaRel
 		}
 		private void frmMainForm_Load(object sender, EventArgs e)
 		{
-			Process proc;
 			Process[] ps = Process.GetProcessesByName("photorec_win");
 			for (int i = 0; i <= ps.Length - 1; i++) {
-				proc = ps[i];
-				proc.Kill();
+				ps[i].Kill();
 			}
 			LoadApplication();
 		}

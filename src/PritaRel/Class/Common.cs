@@ -91,7 +91,7 @@ namespace PritaRel.Class
 			if (Directory.Exists(strDir))
 			{
 				//Delete files first.
-				string[] files = Directory.GetFiles(@strDir);
+				string[] files = Directory.GetFiles(strDir);
 				//Delete all the files.
 				foreach (string file in files )
 				{

@@ -30,7 +30,6 @@ namespace PritaRel.Class
         /// </summary>
         public void TransferFiles()
         {
-            int iLoop = 0;
             string sFileName;
             foreach (FileDetails objItem in objLstAllFiles)
             {
@@ -41,7 +40,6 @@ namespace PritaRel.Class
                 {
                     File.Copy(objItem.SFileName, Path.Combine(sDestLocation, sFileName)); 
                 }
-                iLoop++;
             }
             frmMain.Invoke(UpdateExportStatus);
         }
