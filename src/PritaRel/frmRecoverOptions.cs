@@ -9,16 +9,16 @@ namespace PritaRel
     public partial class frmRecoverOptions : Form
     {
         public delegate void UpdateRecoverOptions(string sDrive, string sOptions);
-        private UpdateRecoverOptions bw;
+        private UpdateRecoverOptions updateRecoverOptionsHandlers;
 
         /// <summary>
-        /// Handlers are kept in bw. The Scan click calls them only when at least one is attached,
+        /// Handlers are kept in updateRecoverOptionsHandlers. The Scan click calls them only when at least one is attached,
         /// and otherwise does nothing.
         /// </summary>
         public event UpdateRecoverOptions evtUpdateRecoverOptions
         {
-            add { this.bw += value; }
-            remove { this.bw -= value; }
+            add { this.updateRecoverOptionsHandlers += value; }
+            remove { this.updateRecoverOptionsHandlers -= value; }
         }
 
 
@@ -51,66 +51,65 @@ namespace PritaRel
                 // The result is Others' state followed by extension,state pairs in a fixed order:
                 // photos, videos, audio, documents, archives. Every group is always listed, so
                 // only Photos checked gives "disable,jpg,enable,...,ico,enable,mov,disable,...".
-                string FileByteStrings = "";
+                string sFileOptions = "";
                 if (chkPhotos.Checked)
-                     FileByteStrings = "jpg,enable,png,enable,bmp,enable,gif,enable,tif,enable,ico,enable";
+                     sFileOptions = "jpg,enable,png,enable,bmp,enable,gif,enable,tif,enable,ico,enable";
                 else
-                    FileByteStrings = "jpg,disable,png,disable,bmp,disable,gif,disable,tif,disable,ico,disable";
+                    sFileOptions = "jpg,disable,png,disable,bmp,disable,gif,disable,tif,disable,ico,disable";
                 if (chkVideos.Checked)
                 {
-                    if (FileByteStrings == "") FileByteStrings = "mov,enable,mpg,enable,asf,enable,mkv,enable,riff,enable,m2ts,enable";
-                    else FileByteStrings = FileByteStrings + ",mov,enable,mpg,enable,asf,enable,mkv,enable,riff,enable,m2ts,enable";
+                    if (sFileOptions == "") sFileOptions = "mov,enable,mpg,enable,asf,enable,mkv,enable,riff,enable,m2ts,enable";
+                    else sFileOptions = sFileOptions + ",mov,enable,mpg,enable,asf,enable,mkv,enable,riff,enable,m2ts,enable";
                 }
                 else
                 {
-                    if (FileByteStrings == "") FileByteStrings = "mov,disable,mpg,disable,asf,disable,mkv,disable,riff,disable,m2ts,disable";
-                    else FileByteStrings = FileByteStrings + ",mov,disable,mpg,disable,asf,disable,mkv,disable,riff,disable,m2ts,disable";
+                    if (sFileOptions == "") sFileOptions = "mov,disable,mpg,disable,asf,disable,mkv,disable,riff,disable,m2ts,disable";
+                    else sFileOptions = sFileOptions + ",mov,disable,mpg,disable,asf,disable,mkv,disable,riff,disable,m2ts,disable";
                 }
                 if (chkAudios.Checked)
                 {
-                    if (FileByteStrings == "") FileByteStrings = "mp3,enable,amr,enable,aif,enable,ogg,enable,ra,enable,rm,enable";
-                    else FileByteStrings = FileByteStrings + ",mp3,enable,amr,enable,aif,enable,ogg,enable,ra,enable,rm,enable";
+                    if (sFileOptions == "") sFileOptions = "mp3,enable,amr,enable,aif,enable,ogg,enable,ra,enable,rm,enable";
+                    else sFileOptions = sFileOptions + ",mp3,enable,amr,enable,aif,enable,ogg,enable,ra,enable,rm,enable";
                 }
                 else
                 {
-                    if (FileByteStrings == "") FileByteStrings = "mp3,disable,amr,disable,aif,disable,ogg,disable,ra,disable,rm,disable";
-                    else FileByteStrings = FileByteStrings + ",mp3,disable,amr,disable,aif,disable,ogg,disable,ra,disable,rm,disable";
+                    if (sFileOptions == "") sFileOptions = "mp3,disable,amr,disable,aif,disable,ogg,disable,ra,disable,rm,disable";
+                    else sFileOptions = sFileOptions + ",mp3,disable,amr,disable,aif,disable,ogg,disable,ra,disable,rm,disable";
                 }
                 if (chkDocuments.Checked)
                 {
-                    if (FileByteStrings == "") FileByteStrings = "txt,enable,doc,enable,pdf,enable";
-                    else FileByteStrings = FileByteStrings + ",txt,enable,doc,enable,pdf,enable";
+                    if (sFileOptions == "") sFileOptions = "txt,enable,doc,enable,pdf,enable";
+                    else sFileOptions = sFileOptions + ",txt,enable,doc,enable,pdf,enable";
                 }
                 else
                 {
-                    if (FileByteStrings == "") FileByteStrings = "txt,disable,doc,disable,pdf,disable";
-                    else FileByteStrings = FileByteStrings + ",txt,disable,doc,disable,pdf,disable";
+                    if (sFileOptions == "") sFileOptions = "txt,disable,doc,disable,pdf,disable";
+                    else sFileOptions = sFileOptions + ",txt,disable,doc,disable,pdf,disable";
                 }
                 if (chkArchives.Checked)
                 {
-                    if (FileByteStrings == "") FileByteStrings = "zip,enable,rar,enable";
-                    else FileByteStrings = FileByteStrings + ",zip,enable,rar,enable";
+                    if (sFileOptions == "") sFileOptions = "zip,enable,rar,enable";
+                    else sFileOptions = sFileOptions + ",zip,enable,rar,enable";
                 }
                 else
                 {
-                    if (FileByteStrings == "") FileByteStrings = "zip,disable,rar,disable";
-                    else FileByteStrings = FileByteStrings + ",zip,disable,rar,disable";
+                    if (sFileOptions == "") sFileOptions = "zip,disable,rar,disable";
+                    else sFileOptions = sFileOptions + ",zip,disable,rar,disable";
                 }
                 if(chkOthers.Checked)
-                    FileByteStrings = "enable," + FileByteStrings;
+                    sFileOptions = "enable," + sFileOptions;
                 else
-                    FileByteStrings = "disable," + FileByteStrings;
+                    sFileOptions = "disable," + sFileOptions;
 
                 #endregion
-                if (bw != null)
+                if (updateRecoverOptionsHandlers != null)
                 {
                     if (cmbRecoverDrives.SelectedItem != null)
                     {
                         // Only the first word of the lower-cased caption is passed, so "Generic SD
                         // Card" becomes "generic".
-                        string[] arrSelDrive = cmbRecoverDrives.SelectedItem.ToString().ToLower().Split(' ');
-                        string sSelDrive = arrSelDrive[0];
-                        bw(sSelDrive, FileByteStrings);
+                        string sSelDrive = cmbRecoverDrives.SelectedItem.ToString().ToLower().Split(' ')[0];
+                        updateRecoverOptionsHandlers(sSelDrive, sFileOptions);
                     }
                     else
                     {
@@ -129,7 +128,6 @@ namespace PritaRel
                 // listed. Any exception silently leaves the list empty or partial.
                 ManagementClass driveList = new ManagementClass("Win32_DiskDrive");
                 ManagementObjectCollection driveInfo = driveList.GetInstances();
-                List<DriverDetail> lstDrives = new List<DriverDetail>();
                 foreach (ManagementObject drive in driveInfo)
                 {
                     string strMediaType = Convert.ToString(drive.GetPropertyValue("MediaType")).ToLower();
@@ -137,7 +135,6 @@ namespace PritaRel
                     {
                         DriverDetail drdInfo = new DriverDetail();
                         drdInfo.sDriveName = drive.GetPropertyValue("Caption").ToString();
-                        lstDrives.Add(drdInfo);
                         this.cmbRecoverDrives.Items.Add(drdInfo.sDriveName);
                     }
                 }
