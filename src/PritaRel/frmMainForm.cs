@@ -31,7 +31,7 @@ namespace PritaRel
 		private void AddEventHandlers()
 		{
 			Load += frmMainForm_Load;
-			FormClosed += btnExit_Click;
+			FormClosed += frmMainForm_FormClosed;
 		}
 		private void frmMainForm_Load(object sender, EventArgs e)
 		{
@@ -134,7 +134,7 @@ namespace PritaRel
 			this.ShowInTaskbar = false;
 			this.Hide();
 		}
-		private void btnExit_Click(object sender, EventArgs e)
+		private void frmMainForm_FormClosed(object sender, EventArgs e)
 		{
 			mixPanel.BtnClose(true);
 			Common.KillCurrentApplication();
